@@ -1,0 +1,5 @@
+using engine.data;
+
+namespace engine.data
+{
+}
