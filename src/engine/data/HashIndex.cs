@@ -6,6 +6,27 @@ namespace engine.data
     {
         private Dictionary<K, List<T>> _index = new Dictionary<K, List<T>>();
 
+        /// <summary>
+        /// Files the object under its key, except under the exclusion key when hasExclusion is set.
+        /// </summary>
+        public override void AddObject(T data)
+        {
+            K key = GetIndexField(data, this);
+
+            if (hasExclusion && EqualityComparer<K>.Default.Equals(key, exclusion))
+                return;
+
+            List<T> list;
+
+            if (!_index.TryGetValue(key, out list))
+            {
+                list = new List<T>();
+                _index.Add(key, list);
+            }
+
+            list.Add(data);
+        }
+
         public override void UpdateObject(T data)
         {
             RemoveObject(data);
