@@ -25,7 +25,7 @@ namespace engine.data
 			}
 
 			// The file lives under Application.persistentDataPath. Failures are logged rather than
-			// thrown and leave IsOpen false.
+			// thrown and leave IsOpen false and _db cleared.
 			SQLiteDBPath = Path.Combine(Application.persistentDataPath, dbFileName);
 
 			try
@@ -42,6 +42,7 @@ namespace engine.data
 			{
 				Debug.LogErrorFormat("[SQLiteDBConnection::Open. Error open DB file]: {0}", SQLiteDBPath);
 				Debug.LogException(e);
+				_db = null;
 			}
 		}
 
@@ -128,22 +129,26 @@ namespace engine.data
 			}
 
 			string query = string.Empty;
+			SQLiteQuery q = null;
 			try
 			{
 				query = string.Format(SQL_SELECT_ALL_TABLE, QuoteIdentifier(tableName));
 
-				var q = new SQLiteQuery(_db, query);
+				q = new SQLiteQuery(_db, query);
 				while (q.Step())
 				{
 					objects.Add(q.GetBlob(SQL_FIELD_DATA));
 				}
-
-				q.Release();
 			}
 			catch (Exception e)
 			{
 				Debug.LogErrorFormat("[SQLiteDBConnection::LoadAllObjects. Error executing query]: {0}", query);
 				Debug.LogException(e);
+			}
+			finally
+			{
+				if (q != null)
+					q.Release();
 			}
 		}
 
@@ -153,22 +158,27 @@ namespace engine.data
 		public void SaveObject(string tableName, int id, ref byte[] data)
 		{
 			string query = string.Empty;
+			SQLiteQuery q = null;
 
 			try
 			{
 				query = string.Format(SQL_SAVE_OBJECT, QuoteIdentifier(tableName));
 
-				var q = new SQLiteQuery(_db, query);
+				q = new SQLiteQuery(_db, query);
 				q.Bind(id);
 				q.Bind(data);
 
 				q.Step();
-				q.Release();
 			}
 			catch (Exception e)
 			{
 				Debug.LogErrorFormat("[SQLiteDBConnection::SaveObject. Error executing query]: {0}, id = {1}", query, id);
 				Debug.LogException(e);
+			}
+			finally
+			{
+				if (q != null)
+					q.Release();
 			}
 		}
 
@@ -183,17 +193,21 @@ namespace engine.data
 		/// </summary>
 		private void Execute(string query)
 		{
+			SQLiteQuery q = null;
 			try
 			{
-				var q = new SQLiteQuery(_db, query);
+				q = new SQLiteQuery(_db, query);
 				q.Step();
-
-				q.Release();
 			}
 			catch (Exception e)
 			{
 				Debug.LogErrorFormat("[SQLiteDBConnection::Execute. Error executing query]: {0}", query);
 				Debug.LogException(e);
+			}
+			finally
+			{
+				if (q != null)
+					q.Release();
 			}
 		}
 
