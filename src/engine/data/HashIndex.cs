@@ -50,7 +50,7 @@ namespace engine.data
                 {
                     if (item == data)
                     {
-                        list.Remove(item as T);
+                        list.Remove(item);
 
                         // Empty buckets are dropped so Search falls back to the shared _emptyList.
                         if (list.Count == 0)
@@ -65,13 +65,13 @@ namespace engine.data
 
             while (it.MoveNext())
             {
-                var tlist = it.Current.Value as List<T>;
+                var tlist = it.Current.Value;
 
                 foreach (var item in tlist)
                 {
                     if (item == data)
                     {
-                        tlist.Remove(item as T);
+                        tlist.Remove(item);
 
                         if (tlist.Count == 0)
                             _index.Remove(it.Current.Key);

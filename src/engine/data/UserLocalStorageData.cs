@@ -20,11 +20,9 @@ namespace engine.data
         /// </summary>
         public T NewObject()
         {
-            T obj = System.Activator.CreateInstance<T>();
+            T obj = new T();
 
-            UserLocalData md = obj as UserLocalData;
-
-            md.Id = ++MaxId;
+            obj.Id = ++MaxId;
 
             return obj;
         }
