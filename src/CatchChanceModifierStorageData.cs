@@ -30,9 +30,9 @@ public sealed class CatchChanceModifierStorageData : StorageData<int, CatchChanc
     public CatchChanceModifierData GetChanceModifier(int accurecy, bool curved)
     {
         var list = new List<CatchChanceModifierData>();
-        foreach (var elementTypeData in Data) {
-            if (elementTypeData.Value.curved != curved) { continue; }
-            list.Add(elementTypeData.Value);
+        foreach (var pair in Data) {
+            if (pair.Value.curved != curved) { continue; }
+            list.Add(pair.Value);
         }
 
         // No rows for this curved flag.
